@@ -1,0 +1,26 @@
+using System;
+using GooglePlayGames.BasicApi;
+using GooglePlayGames.OurUtils;
+
+namespace GooglePlayGames.Native
+{
+    internal class UnsupportedAppStateClient : AppStateClient
+    {
+        private readonly string mMessage;
+
+        internal UnsupportedAppStateClient(string message)
+        {
+            mMessage = Misc.CheckNotNull(message);
+        }
+
+        public void LoadState(int slot, GooglePlayGames.BasicApi.OnStateLoadedListener listener)
+        {
+            throw new NotImplementedException(mMessage);
+        }
+
+        public void UpdateState(int slot, byte[] data, GooglePlayGames.BasicApi.OnStateLoadedListener listener)
+        {
+            throw new NotImplementedException(mMessage);
+        }
+    }
+}
