@@ -1,0 +1,15 @@
+// Stand-in for Google Play Games' utility Misc: the check that src/'s UnsupportedAppStateClient
+// calls.
+using System;
+
+namespace GooglePlayGames.OurUtils
+{
+    public static class Misc
+    {
+        public static T CheckNotNull<T>(T value)
+        {
+            if (value == null) throw new ArgumentNullException();
+            return value;
+        }
+    }
+}
