@@ -72,12 +72,10 @@ public class BunkerControl : MonoBehaviour {
 			
 			}
 
-			// The slider is set before the hit is subtracted, so it shows the value from the
-			// previous hit.
+			currentBunkerLive = currentBunkerLive - currentStat;
+
 			slideVal = currentBunkerLive / bunkerLive;
 			slide.normalizedValue = slideVal;
-			
-			currentBunkerLive = currentBunkerLive - currentStat;
 
 			// Destroyed only when strength goes below zero. From 100, with 1 damage per hit, that
 			// takes 101 hits.
