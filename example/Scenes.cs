@@ -135,18 +135,14 @@ public static class Scenes
         over.OkBtn = Make("OkButton", gameOver, 0, 0, false);
         over.OkBtn.AddComponent<OKbuttonControl>();
 
-        GameObject bunker = Make("Bunker");
-        bunker.tag = "bunker";
-        bunker.AddComponent<Collider2D>().size = new Vector2(6, 2);
+        GameObject bunker = Box("Bunker", "bunker", 6, 2);
         bunker.AddComponent<Animator>();
         BunkerControl bunkerControl = bunker.AddComponent<BunkerControl>();
         bunkerControl.soundBite = biteSound;
         bunkerControl.soundPoint = Make("BunkerSoundPoint", bunker, 0, 1);
         bunkerControl.slide = Bar("BunkerBar");
 
-        GameObject soldier = Make("Soldier");
-        soldier.tag = "soldier1";
-        soldier.AddComponent<Collider2D>().size = new Vector2(1, 2);
+        GameObject soldier = Box("Soldier", "soldier1", 1, 2);
         soldier.AddComponent<Animator>();
         charactorControl character = soldier.AddComponent<charactorControl>();
         character.soundBite = biteSound;
@@ -209,6 +205,15 @@ public static class Scenes
         return o;
     }
 
+    /// <summary>A tagged object with a box collider of that size.</summary>
+    static GameObject Box(string name, string tag, float width, float height, GameObject parent = null, float x = 0, float y = 0)
+    {
+        GameObject o = Make(name, parent, x, y);
+        o.tag = tag;
+        o.AddComponent<Collider2D>().size = new Vector2(width, height);
+        return o;
+    }
+
     static Text Label(string name, GameObject parent = null, string text = "", bool active = true)
     {
         Text label = Make(name, parent, 0, 0, active).AddComponent<Text>();
@@ -250,9 +255,7 @@ public static class Scenes
 
     static GameObject Bullet(string name, string tag, GameObject prefabs, GameObject sound)
     {
-        GameObject bullet = Make(name, prefabs);
-        bullet.tag = tag;
-        bullet.AddComponent<Collider2D>().size = new Vector2(0.2f, 0.2f);
+        GameObject bullet = Box(name, tag, 0.2f, 0.2f, prefabs);
         bullet.AddComponent<Rigidbody2D>();
         bullet.AddComponent<bulletRemove>().sound = sound;
         return bullet;
@@ -261,12 +264,8 @@ public static class Scenes
     /// <summary>Zombie kinds 1 to 7: stronger and faster by kind, hands of level 1 to 4; the attack swings the hand about once a second.</summary>
     static GameObject Zombie(int kind, GameObject prefabs, GameObject coin)
     {
-        GameObject zombie = Make("Zombie" + kind, prefabs);
-        zombie.tag = "zombie1body";
-        zombie.AddComponent<Collider2D>().size = new Vector2(1, 2);
-        GameObject hand = Make("Hand", zombie, -0.6f, 0.3f);
-        hand.tag = "zomHandLv" + (kind + 1) / 2;
-        hand.AddComponent<Collider2D>().size = new Vector2(0.3f, 0.3f);
+        GameObject zombie = Box("Zombie" + kind, "zombie1body", 1, 2, prefabs);
+        Box("Hand", "zomHandLv" + (kind + 1) / 2, 0.3f, 0.3f, zombie, -0.6f, 0.3f);
         zombie.AddComponent<Animator>().clips["zomAttack"] = new AnimationClip { path = "Hand", first = new Vector3(0, 0.3f), second = new Vector3(-0.6f, 0.3f), length = 1 };
         zombieControl control = zombie.AddComponent<zombieControl>();
         control.coin = coin;
@@ -288,8 +287,6 @@ public static class Scenes
         bone.zombie6 = zombies[5];
         bone.zombie7 = zombies[6];
         bone.bonePoint = Make("SpawnPoint", bone.gameObject).transform;
-        GameObject trigger = Make(turn, bone.gameObject);
-        trigger.tag = turn;
-        trigger.AddComponent<Collider2D>().size = new Vector2(1, 4);
+        Box(turn, turn, 1, 4, bone.gameObject);
     }
 }
