@@ -42,11 +42,6 @@ namespace UnityEngine
             get { return objects.Where(o => o.transform.parent == null); }
         }
 
-        internal static void Add(GameObject o)
-        {
-            objects.Add(o);
-        }
-
         /// <summary>Replaces the scene by scene index: its objects are made, then the active ones wake.</summary>
         public static void Load(int index)
         {

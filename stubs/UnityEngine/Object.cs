@@ -46,7 +46,7 @@ namespace UnityEngine
         {
             this.name = name;
             transform = AddComponent<Transform>();
-            Engine.Add(this);
+            Engine.objects.Add(this);
         }
 
         public bool activeSelf
