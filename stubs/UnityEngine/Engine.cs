@@ -196,11 +196,12 @@ namespace UnityEngine
             for (int i = 0; i < boxes.Count; i++)
                 for (int j = i + 1; j < boxes.Count; j++)
                     if (boxes[i].Overlaps(boxes[j])) touching.Add((boxes[i], boxes[j]));
-            foreach ((Collider2D a, Collider2D b) in touching)
-                Tell(a, b, contacts.Contains((a, b)) ? "OnTriggerStay2D" : "OnTriggerEnter2D");
-            foreach ((Collider2D a, Collider2D b) in contacts)
-                if (!touching.Contains((a, b))) Tell(a, b, "OnTriggerExit2D");
+            HashSet<(Collider2D, Collider2D)> before = contacts;
             contacts = new HashSet<(Collider2D, Collider2D)>(touching);
+            foreach ((Collider2D a, Collider2D b) in touching)
+                Tell(a, b, before.Contains((a, b)) ? "OnTriggerStay2D" : "OnTriggerEnter2D");
+            foreach ((Collider2D a, Collider2D b) in before)
+                if (!contacts.Contains((a, b))) Tell(a, b, "OnTriggerExit2D");
         }
 
         static void Tell(Collider2D a, Collider2D b, string message)
