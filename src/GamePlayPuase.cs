@@ -44,8 +44,7 @@ public class GamePlayPuase : MonoBehaviour {
     }
     public void ExitToMenu()
     {
-        // Leaves for scene 0 without resetting timeScale; Awake here sets it back to 1 the next
-        // time gameplay loads.
+        Time.timeScale = 1;
         Application.LoadLevel(0);
     }
 }

@@ -14,6 +14,7 @@ public class OKbuttonControl : MonoBehaviour {
 	}
     public void OkBtnClick()
     {
+        Time.timeScale = 1;
         Application.LoadLevel(0);
     }
 }

@@ -331,7 +331,7 @@ public class GameplayTests
         play.Run("key Escape", "click Pause ResumeGamePlay");
         Assert.Equal((false, 1f), (Play.Shown("PausePanel"), Time.timeScale));
         play.Run("key Escape", "click Pause ExitToMenu");
-        Assert.True(Play.Shown("PlayButton"));
+        Assert.Equal((true, 1f), (Play.Shown("PlayButton"), Time.timeScale));
     }
 
     [Fact]
@@ -378,8 +378,9 @@ public class GameplayTests
             Play.Until(() => Play.Shown(reveal[step]));
         }
         Assert.Equal((20, 2, 25), (PlayerPrefs.GetInt("high_score"), PlayerPrefs.GetInt("high_state"), PlayerPrefs.GetInt("total_zombie_kill")));
-        play.Run("click OkButton OkBtnClick");
+        play.Run("key Escape", "click OkButton OkBtnClick");
         Assert.Equal(new[] { "15025", "20", "2" }, new[] { "Coins", "BestKills", "BestStage" }.Select(Play.Text));
+        Assert.Equal(1f, Time.timeScale);
     }
 
     [Fact]
