@@ -188,6 +188,7 @@ public class zombieControl : MonoBehaviour {
 				gameObject.transform.localScale = new Vector3(-1,1,1);
 				moveTemp = moveSpeed;
 				checkWay = true;
+				moveWay=1;
 
 			}
 		}else{

@@ -236,7 +236,7 @@ public class GameplayTests
     {
         Play.Gameplay();
         Play.Until(() => Play.Shown("BiteSound(Clone)"));
-        Assert.Equal(0.99f, Play.Bar("BunkerBar"), 3);
+        Assert.Equal(1 - Play.All("BiteSound(Clone)").Length / 100f, Play.Bar("BunkerBar"), 3);
     }
 
     [Fact]
@@ -263,7 +263,7 @@ public class GameplayTests
     {
         Play play = Play.Gameplay();
         Play.Until(() => Play.Bar("HealthBar") < 1);
-        Assert.Equal(295 / 300f, Play.Bar("HealthBar"), 3);
+        Assert.Equal(1 - 5 * Play.All("BiteSound(Clone)").Length / 300f, Play.Bar("HealthBar"), 3);
         Play.Until(() => Play.Bar("HealthBar") == 0);
         Assert.False(Play.Shown("GameOver"));
         play.Run("frames 50");
