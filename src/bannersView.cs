@@ -40,4 +40,9 @@ public class bannersView : MonoBehaviour {
 		
 		banner.Hide();
 	}
+
+	void OnDestroy(){
+
+		banner.Destroy();
+	}
 }

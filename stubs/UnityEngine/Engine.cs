@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop: the loaded scene and its frames (Awake, Start,
 // FixedUpdate, the physics step and its trigger messages, Update, Invoke and Destroy timers,
-// animation), and Instantiate's copies. Not an engine API: the host (the example) hands it the
+// animation, OnDestroy), and Instantiate's copies. Not an engine API: the host (the example) hands it the
 // scene builders, presses keys and runs the frames.
 using System;
 using System.Collections.Generic;
@@ -240,10 +240,16 @@ namespace UnityEngine
             return true;
         }
 
+        /// <summary>Marks the object and its children destroyed; OnDestroy, once, for each script that woke.</summary>
         static void Unmake(GameObject o)
         {
+            if (o.destroyed) return;
             o.destroyed = true;
-            foreach (Component component in o.components) component.destroyed = true;
+            foreach (Component component in o.components)
+            {
+                component.destroyed = true;
+                if (component is MonoBehaviour b && b.awoken) Send(b, "OnDestroy");
+            }
             foreach (Transform child in o.transform) Unmake(child.gameObject);
         }
     }

@@ -23,6 +23,11 @@ namespace GoogleMobileAds.Api
         {
             client.HideBannerView();
         }
+
+        public void Destroy()
+        {
+            client.DestroyBannerView();
+        }
     }
 
     public class InterstitialAd
