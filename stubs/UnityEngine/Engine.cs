@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine's player loop: the loaded scene and its frames (Awake, Start,
 // FixedUpdate, the physics step and its trigger messages, Update, Invoke and Destroy timers,
-// animation, OnDestroy), and Instantiate's copies. Not an engine API: the host (the example) hands it the
-// scene builders, presses keys and runs the frames.
+// animation, OnDestroy), and Instantiate's copies. Not an engine API: the host (the example)
+// hands it the scene builders, presses keys and runs the frames.
 using System;
 using System.Collections.Generic;
 using System.Linq;
